@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ScorePlanetMoon : MonoBehaviour
+{
+    public Text scoreInMoon;
+    private float score;
+
+    private void Update()
+    {
+        // Score is seconds survived while the flag is set.
+        if (car1Destroyed.stopScore)
+        {
+            score += Time.deltaTime;
+            scoreInMoon.text = score.ToString("0.0") + "m";
+        }
+
+        // Best is saved as soon as it is exceeded, not at run end.
+        if (PlayerPrefs.GetFloat("BestOnMoon") < score)
+        {
+            PlayerPrefs.SetFloat("BestOnMoon", score);
+        }
+    }
+}
