@@ -9,7 +9,7 @@ public class LogoPreloader : MonoBehaviour
 
     private float minimumLogoTime = 3;
    
-    void start()
+    void Start()
     {
         fadeGroup = FindObjectOfType<CanvasGroup>();
         fadeGroup.alpha = 1;

@@ -6,7 +6,7 @@ public class MenuScene : MonoBehaviour
     public CanvasGroup fadeGroup;
 
     private float fadeInSpeed=0.33f;
-    void start()
+    void Start()
     {
         //changes alpha to 1 as before the scene chnges
         fadeGroup = FindObjectOfType<CanvasGroup>();

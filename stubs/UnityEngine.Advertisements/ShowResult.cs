@@ -1,0 +1,7 @@
+// Stand-in for Unity Ads' ShowResult.
+namespace UnityEngine.Advertisements;
+
+public enum ShowResult
+{
+    Finished
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity IAP's InitializationFailureReason.
+namespace UnityEngine.Purchasing;
+
+public enum InitializationFailureReason
+{
+    PurchasingUnavailable
+}
