@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 //plays the engine's part: starts the game and plays it through with a player's taps and keys
@@ -10,14 +9,14 @@ public static class Program
 {
     static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
-    //what a player sees and hears now
+    //what a player sees now; sounds are printed as they play
     static void Show(string step)
     {
         Console.WriteLine($"== {step} ({Time.time:0.00}s)");
         var texts = UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.text != "").Select(t => $"{t.gameObject.name} \"{t.text}\"");
         Console.WriteLine("   texts: " + string.Join(", ", texts));
         var panels = UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.gameObject.name).Where(n => n.EndsWith("UI"));
-        Console.WriteLine($"   panels: {string.Join(", ", panels)}; saved diamonds: {SaveManager.Instance.state.Diamonds}");
+        Console.WriteLine($"   panels: {string.Join(", ", panels.DefaultIfEmpty("none"))}; saved diamonds: {SaveManager.Instance.state.Diamonds}");
     }
 
     static void Press(KeyCode key)
@@ -104,7 +103,7 @@ public static class Program
 
         //the player closes the app and opens it again
         ToMenu();
-        Show($"menu again; car 1 owned: {SaveManager.Instance.IsCarOwned(1)}");
+        Show($"menu again; car 1 owned: {SaveManager.Instance.IsCarOwned(1)}; moon lock shown: {Find<LoadPlanetMoon>().helpimg.activeSelf}");
         Press(KeyCode.Escape);
         Show("quit dialog");
         Find<exitGame>().NoButton();

@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
@@ -143,6 +147,30 @@ public class MenuTests : GameTest
         Assert.Equal(99, Saved);
         Frame.Run(2.1f);
         Assert.False(Find<NetworkCheck>().errorUI.activeSelf);
+    }
+
+    [Fact]
+    public void ChestWithNoAdOnAWorkingNetworkSaysTheAdIsMissing()
+    {
+        //a web page served on this machine, through a proxy setting, stands for the internet
+        var web = new TcpListener(IPAddress.Loopback, 0);
+        web.Start();
+        IWebProxy before = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)web.LocalEndpoint).Port);
+        Task.Run(() =>
+        {
+            using TcpClient client = web.AcceptTcpClient();
+            var request = new StreamReader(client.GetStream());
+            while (request.ReadLine() != "") { }
+            string page = "<html itemscope itemtype=\"http://schema.org/WebPage\">";
+            client.GetStream().Write(System.Text.Encoding.ASCII.GetBytes($"HTTP/1.1 200 OK\r\nContent-Length: {page.Length}\r\n\r\n{page}"));
+        });
+        Open("Menu");
+        Advertisement.Reset();
+        Find<freeDiamondVideo>().Chestclick();
+        WebRequest.DefaultWebProxy = before;
+        web.Stop();
+        Assert.Equal("Ad error", Label("Error").text);
     }
 
     [Fact]
