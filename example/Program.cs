@@ -155,5 +155,6 @@ public static class Program
         Show($"game over; ads shown: {Advertisement.shownCount}");
     }
 
-    static float Yaw(Transform t) => 2 * MathF.Atan2(t.rotation.y, t.rotation.w) / Mathf.Deg2Rad;
+    //the turn about the up axis, in degrees
+    public static float Yaw(Transform t) => 2 * MathF.Atan2(t.rotation.y, t.rotation.w) / Mathf.Deg2Rad;
 }

@@ -169,13 +169,11 @@ public class PlanetTests : GameTest
         Open("carSelect");
         Transform car = Find<ViewCar>().transform;
         Frame.Run(1);
-        Assert.InRange(Yaw(car), -5.2f, -4.8f);
+        Assert.InRange(Program.Yaw(car), -5.2f, -4.8f);
         Input.axes["Mouse X"] = 1;
         car.gameObject.SendMessage("OnMouseDrag");
-        Assert.InRange(Yaw(car), -5.6f, -5.2f);
+        Assert.InRange(Program.Yaw(car), -5.6f, -5.2f);
     }
-
-    static float Yaw(Transform t) => 2 * System.MathF.Atan2(t.rotation.y, t.rotation.w) / Mathf.Deg2Rad;
 
     [Fact]
     public void SoundsPlayAndStopByName()
