@@ -31,6 +31,7 @@ public class car1Destroyed : MonoBehaviour
         //checks when a meteor touches a car
          if (col.gameObject.tag == "meteor")
          {
+             LivesRemaining();
              if (lives == 0)
              {
                  Destroy(car1);
@@ -42,7 +43,6 @@ public class car1Destroyed : MonoBehaviour
                 FindObjectOfType<audioManager>().stop("mainTheme");
             }
            
-             LivesRemaining();
             fire();
          }
     }

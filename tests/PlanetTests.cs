@@ -143,7 +143,7 @@ public class PlanetTests : GameTest
 
     static void GameOver()
     {
-        Find<car1Destroyed>().lives = 0;
+        Find<car1Destroyed>().lives = 1;
         Scenes.Collide(Spawned("Meteor")[0], Car);
         Frame.Step();
     }
