@@ -33,12 +33,10 @@ public class freeDiamondVideo : MonoBehaviour
             }
             else
             {
-                ulong at = (ulong)System.DateTime.Now.Ticks - lastfreeDiamond;
-                ulong duration = at / System.TimeSpan.TicksPerMillisecond;
-                float a = (msToWait - (float)duration) / 1000;
-                string b = string.Empty;
-                b += (a % 60).ToString("00") + "s";
-                chestTimer.text = b;
+                ulong elapsedTicks = (ulong)System.DateTime.Now.Ticks - lastfreeDiamond;
+                ulong duration = elapsedTicks / System.TimeSpan.TicksPerMillisecond;
+                float secondsLeft = (msToWait - duration) / 1000;
+                chestTimer.text = (secondsLeft % 60).ToString("00") + "s";
             }
            
         }
@@ -74,10 +72,10 @@ public class freeDiamondVideo : MonoBehaviour
 
     bool IschestReady()
     {
-        ulong at = (ulong)System.DateTime.Now.Ticks - lastfreeDiamond;
-        ulong duration = at / System.TimeSpan.TicksPerMillisecond;
-        float a = (msToWait - (float)duration) / 1000;
-        if (a < 0)
+        ulong elapsedTicks = (ulong)System.DateTime.Now.Ticks - lastfreeDiamond;
+        ulong duration = elapsedTicks / System.TimeSpan.TicksPerMillisecond;
+        float secondsLeft = (msToWait - duration) / 1000;
+        if (secondsLeft < 0)
         {
             chestTimer.text = "Free";
             return true;
